@@ -197,9 +197,8 @@ namespace Spirograph {
 					int minY = (int)Math.Floor (curvePoints.Cast<PointF> ().Select (r => r.Y).Min ());
 					Bitmap bitmap = new Bitmap (maxX - minX + 1, maxY - minY + 1);
 
-					// Only the first renderPoints entries are plotted, starting at index 0 rather
-					// than after the head trim.
-					for (int i = 0; i < renderPoints; i++) {
+					// Only the visible points are plotted, from the head trim on, as in line mode.
+					for (int i = CurveDO.HeadTrimCount; i < curvePoints.Count - CurveDO.TailTrimCount; i++) {
 						bitmap.SetPixel ((int)curvePoints [i].X - minX, (int)curvePoints [i].Y - minY, this.CurveDO.CurveColor);	
 					}
 

@@ -341,6 +341,8 @@ namespace Spirograph {
             }
             timer.Change(Timeout.Infinite, 0);
             spiro.Reset();
+            // The new document has no file yet, so the next Save asks for one.
+            currentFilePath = "";
             // Clearing the selection before the pages are removed lets tabSelectedIndexChanged,
             // which ignores indexes below 0, skip reading from the reset model.
             curvesTab.SelectedIndex = -1;
@@ -379,6 +381,8 @@ namespace Spirograph {
             }
             // The deserialized model is initialised before any of its curves are read.
             spiro.Initialize();
+            // Under Mono the first added tab selects itself and overwrites the loaded index.
+            int loadedCurveIndex = spiro.CurrentCurveIndex;
             curvesTab.TabPages.Clear();
             // Tab captions are the curve indices 0..n-1, matching the index-based calls to the
             // model.
@@ -386,7 +390,7 @@ namespace Spirograph {
                 for(int i = 0; i < spiro.SpiroCurves.Count; i++) {
                     curvesTab.TabPages.Add(i.ToString());
                 }
-                curvesTab.SelectedIndex = spiro.CurrentCurveIndex;
+                curvesTab.SelectedIndex = loadedCurveIndex;
                 // Toggles the render button only when its Tag disagrees with the loaded RenderAll,
                 // so the caption and state match the file.
                 if((spiro.RenderAll && !(bool)renderButton.Tag) || (!spiro.RenderAll && (bool)renderButton.Tag)) {
@@ -610,8 +614,8 @@ namespace Spirograph {
 
         private void addButton_Click(object sender, EventArgs e) {
             IsModified = true;
-            curvesTab.TabPages.Add(curvesTab.TabPages.Count.ToString());
             spiro.AddCurve(GetRandomCurveDOFromStore());
+            curvesTab.TabPages.Add(curvesTab.TabPages.Count.ToString());
             SetControlValues();
             EnableControls(true);
             curvesTab.SelectedIndex = spiro.CurrentCurveIndex;
@@ -715,7 +719,9 @@ namespace Spirograph {
         /// </summary>
         public void ExportImage(string fileName, bool transparent) {
             Image canvasImage = null;
-            if(endX - startX == 0) {
+            // A plain click leaves endX at int.MinValue, which is no region either.
+            bool wholeCanvas = endX == int.MinValue || endX - startX == 0;
+            if(wholeCanvas) {
                 MessageBox.Show("You have not selected a region. The whole canvas (1400 x 1400) will " +
                     "be copied.\r\nIf that's not want you want, first select a region with you mouse.", "Message");
                 canvasImage = new Bitmap(maxCurveRadius * 2, maxCurveRadius * 2);
@@ -733,9 +739,9 @@ namespace Spirograph {
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 // Shifts the smaller corner of the selection to bitmap 0,0, whichever direction
                 // the drag went. With start (-100, -50) and end (200, 150), the bitmap is 300 x
-                // 200 and the offset is (100, 50).
-                int offSetX = startX < endX ? -startX : -endX;
-                int offSetY = startY < endY ? -startY : -endY;
+                // 200 and the offset is (100, 50). The whole canvas is centred on the origin.
+                int offSetX = wholeCanvas ? maxCurveRadius : startX < endX ? -startX : -endX;
+                int offSetY = wholeCanvas ? maxCurveRadius : startY < endY ? -startY : -endY;
                 g.TranslateTransform(offSetX, offSetY);
                 System.Drawing.Pen pen = new Pen(Color.Black);
                 // The export pen turns white when R + G + B is below 200.
@@ -775,7 +781,9 @@ namespace Spirograph {
         /// </summary>
         public void CopyImageToClipboard(bool transparent) {
             Image canvasImage = null;
-            if(endX - startX == 0) {
+            // A plain click leaves endX at int.MinValue, which is no region either.
+            bool wholeCanvas = endX == int.MinValue || endX - startX == 0;
+            if(wholeCanvas) {
                 MessageBox.Show("You have not selected a region. The whole canvas (1400 x 1400) will " +
                     "be copied.\r\nIf that's not want you want, first select a region with you mouse.", "Message");
                 canvasImage = new Bitmap(maxCurveRadius * 2, maxCurveRadius * 2);
@@ -791,8 +799,8 @@ namespace Spirograph {
                     g.Clear(this.BackColor);
                 }
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                int offSetX = startX < endX ? -startX : -endX;
-                int offSetY = startY < endY ? -startY : -endY;
+                int offSetX = wholeCanvas ? maxCurveRadius : startX < endX ? -startX : -endX;
+                int offSetY = wholeCanvas ? maxCurveRadius : startY < endY ? -startY : -endY;
                 g.TranslateTransform(offSetX, offSetY);
                 System.Drawing.Pen pen = new Pen(Color.Black);
                 if(this.BackColor.B + this.BackColor.R + this.BackColor.G < 200) {

@@ -1,0 +1,83 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Spirograph.Tests
+{
+    /// <summary>
+    /// Reaches the program's private handlers and fields, so a test runs a job the way the
+    /// control's own events run it.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// The build output, which holds Samples/ and the stand-in server.
+        /// </summary>
+        public static readonly string Folder = System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Any).Invoke(target, args);
+        }
+
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, null, EventArgs.Empty);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, Any).GetValue(target);
+        }
+
+        /// <summary>
+        /// Pumps the UI thread's messages until done() holds or the time runs out.
+        /// </summary>
+        public static bool Pump(Func<bool> done, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// Runs the control's own OnPaint into a bitmap of its size.
+        /// </summary>
+        public static Bitmap Paint(Control control)
+        {
+            Bitmap bitmap = new Bitmap(control.Width, control.Height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(control.BackColor);
+                Call(control, "OnPaint", new PaintEventArgs(g, control.ClientRectangle));
+            }
+            return bitmap;
+        }
+
+        /// <summary>
+        /// Pixels close to the colour; anti-aliased lines blend their edges into the background.
+        /// </summary>
+        public static int Count(Bitmap bitmap, Color color)
+        {
+            int count = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    Color p = bitmap.GetPixel(x, y);
+                    if (Math.Abs(p.R - color.R) + Math.Abs(p.G - color.G) + Math.Abs(p.B - color.B) < 60)
+                        count++;
+                }
+            return count;
+        }
+    }
+}
