@@ -57,6 +57,14 @@ namespace Spirograph.Tests
             Model.GetCurrentCurveDO().CurveColor = color;
         }
 
+        void AddThreeCurvesAndSelectTheMiddleOne()
+        {
+            AddCurve(100, Color.Red);
+            AddCurve(150, Color.Blue);
+            AddCurve(200, Color.Green);
+            Tabs.SelectedIndex = 1;
+        }
+
         int[] Stators()
         {
             return Model.SpiroCurves.Select(c => c.CurveDO.StatorRadius).ToArray();
@@ -97,10 +105,7 @@ namespace Spirograph.Tests
         [Fact]
         public void Remove_DropsTheSelectedCurveAndRenumbersTheTabs()
         {
-            AddCurve(100, Color.Red);
-            AddCurve(150, Color.Blue);
-            AddCurve(200, Color.Green);
-            Tabs.SelectedIndex = 1;
+            AddThreeCurvesAndSelectTheMiddleOne();
 
             Click("removeButton_Click");
 
@@ -312,10 +317,7 @@ namespace Spirograph.Tests
         [Fact]
         public void ChangePosition_MovesTheCurrentCurveOnOk_AndNothingOnCancel()
         {
-            AddCurve(100, Color.Red);
-            AddCurve(150, Color.Blue);
-            AddCurve(200, Color.Green);
-            Tabs.SelectedIndex = 1;
+            AddThreeCurvesAndSelectTheMiddleOne();
 
             ChangePosition(0, false);
             Assert.Equal(new[] { 100, 150, 200 }, Stators());
