@@ -162,7 +162,7 @@ namespace Spirograph {
 			if (RenderAll) {
 				foreach (Curve curve in SpiroCurves)
 					curve.PaintCurve (g, circlePen);
-			} 
+			}
 			else if (SpiroCurves.Count > 0) {
 				CurrentCurve ().PaintCurve (g, circlePen);
 			}
