@@ -818,12 +818,13 @@ namespace Spirograph {
                         Clipboard.Clear();
                         Clipboard.SetDataObject(dataObject, true);
                     }
+                    canvasImage.Dispose();
                 }
                 else {
+                    // Not disposed: Mono's clipboard keeps this image and reads it at each request.
                     Clipboard.Clear();
                     Clipboard.SetImage(canvasImage);
                 }
-                canvasImage.Dispose();
             }
         }
 

@@ -65,6 +65,17 @@ namespace Spirograph.Tests
             Tabs.SelectedIndex = 1;
         }
 
+        /// <summary>
+        /// Adds a red curve and drags a 300 x 200 region over it, as the mouse would.
+        /// </summary>
+        void AddCurveAndDragARegion()
+        {
+            AddCurve(200, Color.Red);
+            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+            Ui.Call(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 320, 230, 0));
+            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 320, 230, 0));
+        }
+
         int[] Stators()
         {
             return Model.SpiroCurves.Select(c => c.CurveDO.StatorRadius).ToArray();
@@ -332,10 +343,7 @@ namespace Spirograph.Tests
         [Fact]
         public void ExportImage_OfADraggedRegion_HasItsSizeAndHoldsTheCurve()
         {
-            AddCurve(200, Color.Red);
-            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
-            Ui.Call(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 320, 230, 0));
-            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 320, 230, 0));
+            AddCurveAndDragARegion();
             string path = NewFile(".png");
 
             control.ExportImage(path, false);
@@ -345,6 +353,18 @@ namespace Spirograph.Tests
                 Assert.Equal(new Size(300, 200), image.Size);
                 Assert.True(Ui.Count(image, Color.Red) > 100);
             }
+        }
+
+        [Fact]
+        public void CopyImageToClipboard_Solid_LeavesAReadableImage()
+        {
+            AddCurveAndDragARegion();
+
+            control.CopyImageToClipboard(false);
+
+            Assert.True(Clipboard.ContainsImage());
+            Assert.False(Model.PasteCurve());
+            Assert.Single(Model.SpiroCurves);
         }
     }
 }
