@@ -226,7 +226,6 @@ namespace Spirograph.Tests
         {
             AddCurve(150, Color.Red);
             Field<NumericUpDown>("pointsToCutUpDown").Value = 1000;
-            Field<NumericUpDown>("refreshRateUpDown").Value = 1;
             Button animate = Field<Button>("animateButton");
 
             Click("animateButton_Click");
