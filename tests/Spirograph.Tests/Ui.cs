@@ -37,11 +37,11 @@ namespace Spirograph.Tests
         }
 
         /// <summary>
-        /// Pumps the UI thread's messages until done() holds or the time runs out.
+        /// Pumps the UI thread's messages until done() holds or ten seconds run out.
         /// </summary>
-        public static bool Pump(Func<bool> done, int milliseconds = 10000)
+        public static bool Pump(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            DateTime end = DateTime.Now.AddSeconds(10);
             while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
