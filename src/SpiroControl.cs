@@ -874,12 +874,15 @@ namespace Spirograph {
                 totalTailTrimCount = curve.CurveDO.TailTrimCount;
             }
             // AnimationComplete changes controls and the button text, so it is marshalled to the
-            // UI thread with Invoke.
+            // UI thread with Invoke. Invalidate is handed over too, with BeginInvoke, but only while
+            // the control has a handle: the timer keeps ticking while the window closes.
             if(totalTailTrimCount == 0) {
                 MethodInvoker method = new MethodInvoker(AnimationComplete);
                 this.Invoke(method);
             }
-            Invalidate();
+            if(IsHandleCreated) {
+                this.BeginInvoke(new MethodInvoker(Invalidate));
+            }
         }
 
         /// <summary>

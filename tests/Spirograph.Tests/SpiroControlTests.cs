@@ -226,7 +226,12 @@ namespace Spirograph.Tests
         {
             AddCurve(150, Color.Red);
             Field<NumericUpDown>("pointsToCutUpDown").Value = 1000;
+            Field<NumericUpDown>("refreshRateUpDown").Value = 1;
             Button animate = Field<Button>("animateButton");
+            // Mono corrupts the control's invalid region when a tick invalidates it off the UI
+            // thread.
+            bool offTheUiThread = false;
+            control.Invalidated += delegate { offTheUiThread |= control.InvokeRequired; };
 
             Click("animateButton_Click");
             Assert.Equal("Stop Anim.", animate.Text);
@@ -235,6 +240,23 @@ namespace Spirograph.Tests
             Assert.True(Ui.Pump(() => animate.Text == "Animate"));
             Assert.Equal(0, Model.GetCurrentCurveDO().TailTrimCount);
             Assert.True(Field<Button>("addButton").Enabled);
+            Assert.False(offTheUiThread);
+        }
+
+        [Fact]
+        public void Animate_WhileTheWindowCloses_LeavesTheProgramRunning()
+        {
+            AddCurve(150, Color.Red);
+            Field<NumericUpDown>("refreshRateUpDown").Value = 1;
+            Click("animateButton_Click");
+
+            form.Dispose();
+            int trimmed = Model.GetCurrentCurveDO().TailTrimCount;
+            Assert.True(Ui.Pump(() => Model.GetCurrentCurveDO().TailTrimCount < trimmed - 20));
+            Field<System.Threading.Timer>("timer").Change(System.Threading.Timeout.Infinite, 0);
+            // The test host outlives an exception on the timer's thread, where the program would
+            // end, so one more tick runs here, where an exception fails the test.
+            Ui.Call(control, "TimerEllapsed", (object)null);
         }
 
         [Fact]
