@@ -28,6 +28,9 @@ namespace Spirograph {
 
 		public void InitializeCurve ()
 		{
+			// The point lists are not serialized, so a deserialized curve gets new ones here.
+			curvePoints = new List<PointF> ();
+			rotorPoints = new List<PointF> ();
 			ResetCurve ();
 		}
 
@@ -203,6 +206,7 @@ namespace Spirograph {
 					}
 
 					g.DrawImage (bitmap, minX, minY);
+					bitmap.Dispose ();
 				} 
 				else {
 					// DrawLines needs at least two points.

@@ -246,15 +246,18 @@ namespace Spirograph
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
-            // Choosing Yes saves and then lets the form close, Cancel keeps it open, and No closes
-            // without saving.
+            // Choosing Yes saves and then lets the form close (a cancelled or failed save keeps it
+            // open), Cancel keeps it open, and No closes without saving.
             base.OnClosing(e);
 
             if (this.spiroControl.IsModified)
             {
                 DialogResult res = MessageBox.Show("Do you want to save you work before leaving?", "Curves modified.", MessageBoxButtons.YesNoCancel);
                 if (res == DialogResult.Yes)
+                {
                     this.spiroControl.SaveSpiro(null, false);
+                    e.Cancel = this.spiroControl.IsModified;
+                }
                 else if (res == DialogResult.Cancel)
                     e.Cancel = true;
             }

@@ -14,6 +14,9 @@ namespace Spirograph {
         private int maxCurveRadius = 700;
         private Size canvasSize = new Size();
         private System.Threading.Timer timer;
+        // Held by a tick while it trims and by painting, so neither sees the other's half-done
+        // trim counts and two ticks never trim at once.
+        private object animationLock = new object();
         private bool fastMode = true;
         private int startX, endX, startY, endY;
         private bool isDragging;
@@ -148,6 +151,7 @@ namespace Spirograph {
             zoomDownAllButton.Enabled = enableValue;
             alphaUpDown.Enabled = enableValue;
             positionButton.Enabled = enableValue;
+            curvesTab.Enabled = enableValue;
         }
 
         protected override void OnMouseDown(MouseEventArgs e) {
@@ -214,12 +218,15 @@ namespace Spirograph {
                     e.Graphics.DrawLine(pen, i, 0, i, canvasSize.Height);
                     e.Graphics.DrawLine(pen, 0, i, canvasSize.Width, i);
                 }
+                grayPen.Dispose();
             }
             // Moves the origin to the centre of the visible canvas, shifted by the scroll
             // position, so curve coordinates are centred around 0,0. The mouse handlers use the
             // same mapping.
             e.Graphics.TranslateTransform(canvasSize.Width / 2 - hScrollBar.Value, canvasSize.Height / 2 - vScrollBar.Value);
-            spiro.PaintSpiro(e.Graphics, pen);
+            lock(animationLock) {
+                spiro.PaintSpiro(e.Graphics, pen);
+            }
             // int.MinValue marks a drag that has started but not yet moved. No box is drawn until
             // the first move.
             if(endX != int.MinValue) {
@@ -229,6 +236,7 @@ namespace Spirograph {
                 e.Graphics.DrawLine(pen, startX, startY, startX, endY);
                 e.Graphics.DrawLine(pen, startX, endY, endX, endY);
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -239,8 +247,8 @@ namespace Spirograph {
             base.OnResize(e);
             controlPanel.Height = this.Height;
             hScrollBar.Width = this.Width - controlPanel.Width;
-            vScrollBar.Top = this.Top;
-            hScrollBar.Left = this.Left;
+            vScrollBar.Top = 0;
+            hScrollBar.Left = 0;
             vScrollBar.Height = this.Height - hScrollBar.Height;
             vScrollBar.Left = controlPanel.Left - vScrollBar.Width;
             hScrollBar.Top = this.Height - hScrollBar.Height;
@@ -334,6 +342,10 @@ namespace Spirograph {
                     "Save current data", MessageBoxButtons.YesNoCancel);
                 if(result == DialogResult.Yes) {
                     SaveSpiro(spiro.Animate > 0, false);
+                    // A cancelled or failed save leaves the changes unsaved, and they stay.
+                    if(IsModified) {
+                        return;
+                    }
                 }
                 else if(result == DialogResult.Cancel) {
                     return;
@@ -350,6 +362,7 @@ namespace Spirograph {
             EnableControls(false);
             addButton.Enabled = true;
             pasteButton.Enabled = true;
+            penDistanceUpDown.Enabled = false;
             animateButton.Text = "Animate";
             // Keeps the reset model's RenderAll in line with the render button's current state.
             spiro.RenderAll = ((bool)renderButton.Tag);
@@ -367,6 +380,10 @@ namespace Spirograph {
                      "Current data not saved", MessageBoxButtons.YesNoCancel);
                 if(result == DialogResult.Yes) {
                     SaveSpiro(spiro.Animate > 0, false);
+                    // A cancelled or failed save leaves the changes unsaved, and they stay.
+                    if(IsModified) {
+                        return currentFilePath;
+                    }
                 }
                 else if(result == DialogResult.Cancel) {
                     return currentFilePath;
@@ -374,7 +391,7 @@ namespace Spirograph {
             }
             // The timer is stopped before the model is replaced, so a tick cannot run against the
             // instance being swapped out.
-            using(Stream fileStream = File.Open(filePath, FileMode.Open, FileAccess.ReadWrite)) {
+            using(Stream fileStream = File.Open(filePath, FileMode.Open, FileAccess.Read)) {
                 timer.Change(Timeout.Infinite, 0);
                 XmlSerializer serializer = new XmlSerializer(typeof(Spiro));
                 spiro = (Spiro)serializer.Deserialize(fileStream);
@@ -407,6 +424,7 @@ namespace Spirograph {
             }
             else {
                 SetAnimateButtonState(true);
+                addButton.Enabled = true;
             }
             IsModified = false;
             currentFilePath = filePath;
@@ -748,7 +766,9 @@ namespace Spirograph {
                 if(this.BackColor.B + this.BackColor.R + this.BackColor.G < 200) {
                     pen.Color = Color.White;
                 }
-                spiro.PaintSpiro(g, pen);
+                lock(animationLock) {
+                    spiro.PaintSpiro(g, pen);
+                }
                 string ext = Path.GetExtension(fileName).ToLower();
                 switch(ext) {
                     case ".bmp": {
@@ -806,7 +826,9 @@ namespace Spirograph {
                 if(this.BackColor.B + this.BackColor.R + this.BackColor.G < 200) {
                     pen.Color = Color.White;
                 }
-                spiro.PaintSpiro(g, pen);
+                lock(animationLock) {
+                    spiro.PaintSpiro(g, pen);
+                }
                 // For a transparent copy, the image is placed on the clipboard as a PNG stream
                 // under the "PNG" format, which keeps the alpha channel for programs that read
                 // that format. The true argument keeps the data on the clipboard after the
@@ -862,20 +884,22 @@ namespace Spirograph {
         /// </summary>
         private void TimerEllapsed(object state) {
             int totalTailTrimCount = 0;
-            if(spiro.RenderAll) {
-                foreach(Curve curve in spiro.SpiroCurves) {
-                    curve.CutTailPoints(-spiro.AnimationPointsToCut);
-                    totalTailTrimCount += curve.CurveDO.TailTrimCount;
+            lock(animationLock) {
+                if(spiro.RenderAll) {
+                    foreach(Curve curve in spiro.SpiroCurves) {
+                        curve.CutTailPoints(-spiro.AnimationPointsToCut);
+                        totalTailTrimCount += curve.CurveDO.TailTrimCount;
+                    }
                 }
-            }
-            else {
-                Curve curve = spiro.CurrentCurve();
-                curve.CutTailPoints(-spiro.AnimationPointsToCut);
-                totalTailTrimCount = curve.CurveDO.TailTrimCount;
+                else {
+                    Curve curve = spiro.CurrentCurve();
+                    curve.CutTailPoints(-spiro.AnimationPointsToCut);
+                    totalTailTrimCount = curve.CurveDO.TailTrimCount;
+                }
             }
             // AnimationComplete changes controls and the button text, so it is marshalled to the
             // UI thread with Invoke. Invalidate is handed over too, with BeginInvoke, but only while
-            // the control has a handle: the timer keeps ticking while the window closes.
+            // the control has a handle: a tick can still run while the window closes.
             if(totalTailTrimCount == 0) {
                 MethodInvoker method = new MethodInvoker(AnimationComplete);
                 this.Invoke(method);
@@ -1046,6 +1070,7 @@ namespace Spirograph {
         /// </summary>
         private void pasteButton_Click(object sender, EventArgs e) {
             if(spiro.PasteCurve()) {
+                IsModified = true;
                 curvesTab.TabPages.Add(curvesTab.TabPages.Count.ToString());
                 curvesTab.SelectedIndex = spiro.CurrentCurveIndex;
                 SetControlValues();
@@ -1128,6 +1153,10 @@ namespace Spirograph {
         protected override void Dispose(bool disposing) {
             if(disposing && components != null) {
                 components.Dispose();
+            }
+            // Stops the animation's ticks, which would otherwise go on after the control is gone.
+            if(disposing) {
+                timer.Dispose();
             }
             base.Dispose(disposing);
         }

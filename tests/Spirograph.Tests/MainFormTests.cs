@@ -66,6 +66,30 @@ namespace Spirograph.Tests
         }
 
         [Fact]
+        public void CancelledSave_KeepsTheWork_OnNewOpenAndClose()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                SpiroControl control = Ui.Get<SpiroControl>(form, "spiroControl");
+                Ui.Click(control, "addButton_Click");
+
+                using (Ui.Answer("Yes", "Cancel"))
+                    Ui.Click(form, "newToolStripMenuItem_Click");
+                Assert.Single(Ui.Get<Spiro>(control, "spiro").SpiroCurves);
+
+                using (Ui.Answer("Yes", "Cancel"))
+                    control.LoadSpiroFile(Path.Combine(Ui.Folder, "Samples", "Rings.spiro"));
+                Assert.Single(Ui.Get<Spiro>(control, "spiro").SpiroCurves);
+
+                using (Ui.Answer("Yes", "Cancel"))
+                    form.Close();
+                Assert.True(form.Visible);
+                control.IsModified = false;
+            }
+        }
+
+        [Fact]
         public void Samples_OneItemPerFileOpensIt_NoneWithoutTheFolder()
         {
             string folder = Environment.CurrentDirectory;

@@ -157,6 +157,7 @@ namespace Spirograph.Tests
             control.OpenNewFile();
 
             Click("pasteButton_Click");
+            Assert.True(control.IsModified);
             Click("pasteButton_Click");
             Field<NumericUpDown>("statorUpDown").Value = 120;
 
@@ -236,24 +237,27 @@ namespace Spirograph.Tests
             Click("animateButton_Click");
             Assert.Equal("Stop Anim.", animate.Text);
             Assert.False(Field<Button>("addButton").Enabled);
+            Assert.False(Tabs.Enabled);
 
             Assert.True(Ui.Pump(() => animate.Text == "Animate"));
             Assert.Equal(0, Model.GetCurrentCurveDO().TailTrimCount);
             Assert.True(Field<Button>("addButton").Enabled);
+            Assert.True(Tabs.Enabled);
             Assert.False(offTheUiThread);
         }
 
         [Fact]
-        public void Animate_WhileTheWindowCloses_LeavesTheProgramRunning()
+        public void Animate_WhileTheWindowCloses_StopsAndLeavesTheProgramRunning()
         {
             AddCurve(150, Color.Red);
             Field<NumericUpDown>("refreshRateUpDown").Value = 1;
             Click("animateButton_Click");
 
             form.Dispose();
+            System.Threading.Thread.Sleep(100);
             int trimmed = Model.GetCurrentCurveDO().TailTrimCount;
-            Assert.True(Ui.Pump(() => Model.GetCurrentCurveDO().TailTrimCount < trimmed - 20));
-            Field<System.Threading.Timer>("timer").Change(System.Threading.Timeout.Infinite, 0);
+            System.Threading.Thread.Sleep(200);
+            Assert.Equal(trimmed, Model.GetCurrentCurveDO().TailTrimCount);
             // The test host outlives an exception on the timer's thread, where the program would
             // end, so one more tick runs here, where an exception fails the test.
             Ui.Call(control, "TimerEllapsed", (object)null);
@@ -323,6 +327,7 @@ namespace Spirograph.Tests
             Assert.Equal(Color.White.ToArgb(), control.BackColor.ToArgb());
             Assert.Equal(Color.White.ToArgb(), Model.BgColor.ToArgb());
             Assert.False(Field<Button>("removeButton").Enabled);
+            Assert.False(Field<NumericUpDown>("penDistanceUpDown").Enabled);
             Assert.Equal("", Field<string>("currentFilePath"));
         }
 
@@ -362,7 +367,7 @@ namespace Spirograph.Tests
         }
 
         [Fact]
-        public void ExportImage_OfADraggedRegion_HasItsSizeAndHoldsTheCurve()
+        public void ExportImage_OfADraggedRegionOrTheWholeCanvas_HoldsTheCurve()
         {
             AddCurveAndDragARegion();
             string path = NewFile(".png");
@@ -373,6 +378,19 @@ namespace Spirograph.Tests
             {
                 Assert.Equal(new Size(300, 200), image.Size);
                 Assert.True(Ui.Count(image, Color.Red) > 100);
+            }
+
+            // A plain click selects nothing, so the whole canvas goes out, centred on the origin.
+            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+            using (Ui.Answer("OK"))
+                control.ExportImage(path, false);
+
+            using (Bitmap image = new Bitmap(path))
+            {
+                Assert.Equal(new Size(1400, 1400), image.Size);
+                Assert.True(Ui.Count(image.Clone(new Rectangle(500, 500, 200, 200), image.PixelFormat), Color.Red) > 100);
+                Assert.True(Ui.Count(image.Clone(new Rectangle(700, 700, 200, 200), image.PixelFormat), Color.Red) > 100);
             }
         }
 
@@ -386,6 +404,13 @@ namespace Spirograph.Tests
             Assert.True(Clipboard.ContainsImage());
             Assert.False(Model.PasteCurve());
             Assert.Single(Model.SpiroCurves);
+
+            Clipboard.Clear();
+            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 30, 0));
+            using (Ui.Answer("OK"))
+                control.CopyImageToClipboard(false);
+            Assert.True(Clipboard.ContainsImage());
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -48,6 +50,32 @@ namespace Spirograph.Tests
                 Thread.Sleep(20);
             }
             return done();
+        }
+
+        /// <summary>
+        /// Answers the dialogs that open next, each with the button of the next text, as a user
+        /// would click it.
+        /// </summary>
+        public static IDisposable Answer(params string[] buttons)
+        {
+            List<Form> answered = new List<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>()
+                    .LastOrDefault(f => f.Visible && f.Modal && !answered.Contains(f));
+                if (dialog == null || answered.Count == buttons.Length)
+                    return;
+                answered.Add(dialog);
+                Controls(dialog).OfType<Button>().First(b => b.Text == buttons[answered.Count - 1]).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         /// <summary>
