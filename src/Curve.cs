@@ -50,29 +50,29 @@ namespace Spirograph {
 			// The rotor centre travels on a circle whose radius is the gap between the two radii,
 			// e.g. 100 and 30 give 70.
 			int dist = Math.Abs (CurveDO.StatorRadius - CurveDO.RotorRadius);
-			double groupIteratorsRatio = (double)CurveDO.StatorRadius / 
-				(double)CurveDO.RotorRadius;
+			double radiusRatio = (double)CurveDO.StatorRadius / 
+				CurveDO.RotorRadius;
 			// Angle step per point; AnglesPerCycle 360 gives about 0.01745 radians.
-			double cyclePhase = Math.PI * 2 / CurveDO.AnglesPerCycle;	
+			double angleStep = Math.PI * 2 / CurveDO.AnglesPerCycle;	
 			// change in the opposite direction
-			double cycleDecrement = cyclePhase * groupIteratorsRatio - cyclePhase; 
-			double iter = 0;
+			double cycleDecrement = angleStep * radiusRatio - angleStep; 
+			double startAngle = 0;
 
 			if (!CurveDO.InitialAngleFixed) {
 				// Without a fixed start the angle is taken in 500ths of a radian, so 250 starts at
 				// 0.5.
-				iter = (CurveDO.InitialAngle / 500.0);
+				startAngle = CurveDO.InitialAngle / 500.0;
 			} 
 			else {
-				iter = ((double)CurveDO.InitialAngle / (double)CurveDO.AnglesPerCycle);
+				startAngle = (double)CurveDO.InitialAngle / CurveDO.AnglesPerCycle;
 			}
 
-			double initialIterator = iter;
-			double rotorCycleIterator = iter;
+			double centreAngle = startAngle;
+			double penAngle = startAngle;
 
 			// The loop runs NumRotations full turns of the rotor centre, inclusive of the end
 			// angle.
-			double endingPoint = initialIterator + 
+			double endAngle = centreAngle + 
 				 2 * Math.PI * CurveDO.NumRotations;
 			// With Lock on, the pen sits on the rotor's rim.
 			int penDistance = CurveDO.Lock ? CurveDO.RotorRadius : CurveDO.PenDistance;
@@ -87,7 +87,7 @@ namespace Spirograph {
 			else
 				multiplier = 1 + (CurveDO.RotorSlide / 100.0);
 				
-			while (initialIterator <= endingPoint) {
+			while (centreAngle <= endAngle) {
 				/*
 				 * x(t) = cos(t) * dist
 				 * y(t) = sin(t) * dist
@@ -96,8 +96,8 @@ namespace Spirograph {
 
 				// due to the rotor
 				PointF rotorPoint = new PointF ();
-				rotorPoint.X = (float)(Math.Cos(initialIterator) * dist); 
-				rotorPoint.Y = (float)(Math.Sin(initialIterator) * dist);
+				rotorPoint.X = (float)(Math.Cos(centreAngle) * dist); 
+				rotorPoint.Y = (float)(Math.Sin(centreAngle) * dist);
 
 				// Zoom is a percentage; 100 skips the scaling, 200 doubles distances from the
 				// origin.
@@ -115,8 +115,8 @@ namespace Spirograph {
 				PointF curvePoint = new PointF ();
 				// X uses the absolute pen distance while Y keeps its sign, so a negative distance
 				// mirrors only the vertical offset.
-				curvePoint.X = (float)(Math.Cos(rotorCycleIterator) * Math.Abs(penDistance)); 
-				curvePoint.Y = (float)(Math.Sin(rotorCycleIterator) * penDistance);
+				curvePoint.X = (float)(Math.Cos(penAngle) * Math.Abs(penDistance)); 
+				curvePoint.Y = (float)(Math.Sin(penAngle) * penDistance);
 
 				if (CurveDO.Zoom != 100) {
 					curvePoint.X = curvePoint.X * CurveDO.Zoom / 100 + rotorPoint.X; 
@@ -128,11 +128,11 @@ namespace Spirograph {
 				}
 				curvePoints.Add (curvePoint);
 
-				initialIterator += cyclePhase;
+				centreAngle += angleStep;
 
 				// The pen angle turns backward by (ratio - 1) steps, scaled by the slide; slide
 				// -50 gives multiplier 1/1.5, slide 50 gives 1.5.
-				rotorCycleIterator -= cycleDecrement * multiplier;
+				penAngle -= cycleDecrement * multiplier;
 			}
 		}
 
@@ -194,10 +194,10 @@ namespace Spirograph {
 			using (Pen p = new Pen (CurveDO.CurveColor, CurveDO.CurvePenWidth)) {
 				if (CurveDO.PixelMode) {
 					// The bitmap spans all points, trimmed or not, so every index falls inside it.
-					int maxX = (int)Math.Ceiling (curvePoints.Cast<PointF> ().Select (r => r.X).Max ());
-					int minX = (int)Math.Floor (curvePoints.Cast<PointF> ().Select (r => r.X).Min ());
-					int maxY = (int)Math.Ceiling (curvePoints.Cast<PointF> ().Select (r => r.Y).Max ());
-					int minY = (int)Math.Floor (curvePoints.Cast<PointF> ().Select (r => r.Y).Min ());
+					int maxX = (int)Math.Ceiling (curvePoints.Select (r => r.X).Max ());
+					int minX = (int)Math.Floor (curvePoints.Select (r => r.X).Min ());
+					int maxY = (int)Math.Ceiling (curvePoints.Select (r => r.Y).Max ());
+					int minY = (int)Math.Floor (curvePoints.Select (r => r.Y).Min ());
 					Bitmap bitmap = new Bitmap (maxX - minX + 1, maxY - minY + 1);
 
 					// Only the visible points are plotted, from the head trim on, as in line mode.
