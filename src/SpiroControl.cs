@@ -26,7 +26,7 @@ namespace Spirograph {
         /// 0x00FFFFFF, which is white in the dialog's BGR integer layout, and are shared by the
         /// canvas and curve colour dialogs.
         /// </summary>
-        private int[] CustomeColors = Enumerable.Repeat(0x00FFFFFF, 16).ToArray() ;
+        private int[] customColors = Enumerable.Repeat(0x00FFFFFF, 16).ToArray() ;
 
         private System.ComponentModel.IContainer components = null;
         private VScrollBar vScrollBar;
@@ -110,7 +110,7 @@ namespace Spirograph {
             refreshRateUpDown.Value = spiro.AnimationRefreshRate;
             pointsToCutUpDown.Value = spiro.AnimationPointsToCut;
             renderButton.Tag = false;
-            timer = new System.Threading.Timer(TimerEllapsed, null, Timeout.Infinite, 0);
+            timer = new System.Threading.Timer(TimerElapsed, null, Timeout.Infinite, 0);
             IsModified = false;
         }
 
@@ -267,7 +267,7 @@ namespace Spirograph {
         /// switch to. Returns the new state.
         /// </summary>
         private bool GetAndToggleRenderButtonState() {
-            if(((bool)renderButton.Tag)) {
+            if((bool)renderButton.Tag) {
                 renderButton.Text = "Render All";
                 renderButton.Tag = false;
                 return false;
@@ -282,7 +282,7 @@ namespace Spirograph {
         /// offers the opposite action.
         /// </summary>
         private bool GetAndToggleShowButtonState(Button button) {
-            if(((bool)button.Tag)) {
+            if((bool)button.Tag) {
                 button.Text = "Show";
                 button.Tag = false;
                 return false;
@@ -365,7 +365,7 @@ namespace Spirograph {
             penDistanceUpDown.Enabled = false;
             animateButton.Text = "Animate";
             // Keeps the reset model's RenderAll in line with the render button's current state.
-            spiro.RenderAll = ((bool)renderButton.Tag);
+            spiro.RenderAll = (bool)renderButton.Tag;
             this.BackColor = Color.White;
             Invalidate();
         }
@@ -568,7 +568,7 @@ namespace Spirograph {
         }
 
         private void SetAnimateButtonState(bool willAnimateNext) {
-            if(willAnimateNext == true) {
+            if(willAnimateNext) {
                 animateButton.Text = "Animate";
                 return;
             }
@@ -620,7 +620,7 @@ namespace Spirograph {
         }
 
         private void SetShowButtonState(Button button, bool state) {
-            if(state == true) {
+            if(state) {
                 button.Text = "Hide";
                 button.Tag = true;
             }
@@ -632,7 +632,7 @@ namespace Spirograph {
 
         private void addButton_Click(object sender, EventArgs e) {
             IsModified = true;
-            spiro.AddCurve(GetRandomCurveDOFromStore());
+            spiro.AddCurve(GetDefaultCurveDO());
             curvesTab.TabPages.Add(curvesTab.TabPages.Count.ToString());
             SetControlValues();
             EnableControls(true);
@@ -665,7 +665,7 @@ namespace Spirograph {
         /// <summary>
         /// Always returns the same fixed set of starting values for a new curve.
         /// </summary>
-        private CurveDO GetRandomCurveDOFromStore() {
+        private CurveDO GetDefaultCurveDO() {
             return new CurveDO() {
                 AnglesPerCycle = 350,
                 CurveColor = Color.Green,
@@ -720,13 +720,13 @@ namespace Spirograph {
             ColorDialog dlg = new ColorDialog();
             dlg.FullOpen = true;
             dlg.Color = this.BackColor;
-            dlg.CustomColors = CustomeColors;
+            dlg.CustomColors = customColors;
 
             if(dlg.ShowDialog() == DialogResult.OK) {
                 this.BackColor = dlg.Color;
                 spiro.BgColor = this.BackColor;
                 IsModified = true;
-                CustomeColors = dlg.CustomColors.Clone() as int[];
+                customColors = dlg.CustomColors.Clone() as int[];
             }
         }
 
@@ -761,7 +761,7 @@ namespace Spirograph {
                 int offSetX = wholeCanvas ? maxCurveRadius : startX < endX ? -startX : -endX;
                 int offSetY = wholeCanvas ? maxCurveRadius : startY < endY ? -startY : -endY;
                 g.TranslateTransform(offSetX, offSetY);
-                System.Drawing.Pen pen = new Pen(Color.Black);
+                Pen pen = new Pen(Color.Black);
                 // The export pen turns white when R + G + B is below 200.
                 if(this.BackColor.B + this.BackColor.R + this.BackColor.G < 200) {
                     pen.Color = Color.White;
@@ -822,7 +822,7 @@ namespace Spirograph {
                 int offSetX = wholeCanvas ? maxCurveRadius : startX < endX ? -startX : -endX;
                 int offSetY = wholeCanvas ? maxCurveRadius : startY < endY ? -startY : -endY;
                 g.TranslateTransform(offSetX, offSetY);
-                System.Drawing.Pen pen = new Pen(Color.Black);
+                Pen pen = new Pen(Color.Black);
                 if(this.BackColor.B + this.BackColor.R + this.BackColor.G < 200) {
                     pen.Color = Color.White;
                 }
@@ -834,7 +834,7 @@ namespace Spirograph {
                 // that format. The true argument keeps the data on the clipboard after the
                 // application exits.
                 if(transparent) {
-                    using(System.IO.MemoryStream ms = new System.IO.MemoryStream()) {
+                    using(MemoryStream ms = new MemoryStream()) {
                         canvasImage.Save(ms, ImageFormat.Png);
                         DataObject dataObject = new DataObject("PNG", ms);
                         Clipboard.Clear();
@@ -858,13 +858,13 @@ namespace Spirograph {
             ColorDialog dlg = new ColorDialog();
             dlg.FullOpen = true;
             dlg.Color = spiro.CurrentCurve().CurveDO.CurveColor;
-            dlg.CustomColors = CustomeColors;
+            dlg.CustomColors = customColors;
             if(dlg.ShowDialog() == DialogResult.OK) {
                 // Only change color; don't change alpha
                 spiro.CurrentCurve().CurveDO.CurveColor = Color.FromArgb(
-                    (int)spiro.CurrentCurve().CurveDO.CurveColor.A, dlg.Color);
+                    spiro.CurrentCurve().CurveDO.CurveColor.A, dlg.Color);
                 IsModified = true;
-                CustomeColors = dlg.CustomColors.Clone() as int[];
+                customColors = dlg.CustomColors.Clone() as int[];
             }
             this.Invalidate();
         }
@@ -882,7 +882,7 @@ namespace Spirograph {
         /// thread. Each tick passes a negative count to CutTailPoints for the curve or curves being
         /// animated. The animation counts as finished once the summed TailTrimCount reaches 0.
         /// </summary>
-        private void TimerEllapsed(object state) {
+        private void TimerElapsed(object state) {
             int totalTailTrimCount = 0;
             lock(animationLock) {
                 if(spiro.RenderAll) {
@@ -901,8 +901,7 @@ namespace Spirograph {
             // UI thread with Invoke. Invalidate is handed over too, with BeginInvoke, but only while
             // the control has a handle: a tick can still run while the window closes.
             if(totalTailTrimCount == 0) {
-                MethodInvoker method = new MethodInvoker(AnimationComplete);
-                this.Invoke(method);
+                this.Invoke(new MethodInvoker(AnimationComplete));
             }
             if(IsHandleCreated) {
                 this.BeginInvoke(new MethodInvoker(Invalidate));
@@ -1083,7 +1082,7 @@ namespace Spirograph {
             }
         }
 
-        private void resolutionUpDown_ValueChanged(object sender, EventArgs e) {
+        private void zoomUpDown_ValueChanged(object sender, EventArgs e) {
             if(fastMode) {
                 spiro.CurrentCurve().CurveDO.Zoom = (int)zoomUpDown.Value;
                 spiro.CurrentCurve().ResetCurve();
@@ -2089,7 +2088,7 @@ namespace Spirograph {
             zoomUpDown.Size = new Size(67, 20);
             zoomUpDown.TabIndex = 55;
             zoomUpDown.Value = 100;
-            zoomUpDown.ValueChanged += new EventHandler(resolutionUpDown_ValueChanged);
+            zoomUpDown.ValueChanged += new EventHandler(zoomUpDown_ValueChanged);
             // label14
             label14.Anchor = AnchorStyles.None;
             label14.AutoSize = true;

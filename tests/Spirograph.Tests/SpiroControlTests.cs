@@ -260,7 +260,7 @@ namespace Spirograph.Tests
             Assert.Equal(trimmed, Model.GetCurrentCurveDO().TailTrimCount);
             // The test host outlives an exception on the timer's thread, where the program would
             // end, so one more tick runs here, where an exception fails the test.
-            Ui.Call(control, "TimerEllapsed", (object)null);
+            Ui.Call(control, "TimerElapsed", (object)null);
         }
 
         [Fact]
