@@ -52,11 +52,11 @@ namespace Spirograph
             this.pNGToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.tIFFToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.bMPToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.solidBackgroundToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transparentBackgroundToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.samplesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.artContestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.linksToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.onlineGalleryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.communityPageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zalsaVanOnFacebookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -127,7 +127,7 @@ namespace Spirograph
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.samplesToolStripMenuItem,
-            this.artContestToolStripMenuItem,
+            this.linksToolStripMenuItem,
             this.helpToolStripMenuItem,
             this.lifeSavingTipToolStripMenuItem1});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -290,18 +290,18 @@ namespace Spirograph
             // copyToClipboardToolStripMenuItem
             // 
             this.copyToClipboardToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bMPToolStripMenuItem1,
+            this.solidBackgroundToolStripMenuItem,
             this.transparentBackgroundToolStripMenuItem});
             this.copyToClipboardToolStripMenuItem.Name = "copyToClipboardToolStripMenuItem";
             this.copyToClipboardToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.copyToClipboardToolStripMenuItem.Text = "&Copy to Clipboard";
             // 
-            // bMPToolStripMenuItem1
+            // solidBackgroundToolStripMenuItem
             // 
-            this.bMPToolStripMenuItem1.Name = "bMPToolStripMenuItem1";
-            this.bMPToolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
-            this.bMPToolStripMenuItem1.Text = "&Solid Background";
-            this.bMPToolStripMenuItem1.Click += new System.EventHandler(this.copyImage_Click);
+            this.solidBackgroundToolStripMenuItem.Name = "solidBackgroundToolStripMenuItem";
+            this.solidBackgroundToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+            this.solidBackgroundToolStripMenuItem.Text = "&Solid Background";
+            this.solidBackgroundToolStripMenuItem.Click += new System.EventHandler(this.copyImage_Click);
             // 
             // transparentBackgroundToolStripMenuItem
             // 
@@ -324,17 +324,17 @@ namespace Spirograph
             this.samplesToolStripMenuItem.Text = "&Samples";
             this.samplesToolStripMenuItem.Click += new System.EventHandler(this.samplesToolStripMenuItem_Click);
             // 
-            // artContestToolStripMenuItem
+            // linksToolStripMenuItem
             // 
-            this.artContestToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.linksToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.onlineGalleryToolStripMenuItem,
             this.communityPageToolStripMenuItem,
             this.zalsaVanOnFacebookToolStripMenuItem,
             this.toolStripMenuItem1,
             this.detailsToolStripMenuItem});
-            this.artContestToolStripMenuItem.Name = "artContestToolStripMenuItem";
-            this.artContestToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
-            this.artContestToolStripMenuItem.Text = "&Links";
+            this.linksToolStripMenuItem.Name = "linksToolStripMenuItem";
+            this.linksToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
+            this.linksToolStripMenuItem.Text = "&Links";
             // 
             // onlineGalleryToolStripMenuItem
             // 
@@ -443,7 +443,7 @@ namespace Spirograph
         private System.Windows.Forms.ToolStripMenuItem tiffToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem samplesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem artContestToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem linksToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem detailsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem normalSaveToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem animationSaveToolStripMenuItem;
@@ -458,7 +458,7 @@ namespace Spirograph
         private System.Windows.Forms.ToolStripMenuItem transparentBackgroundToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem lifeSavingTipToolStripMenuItem1;
         private System.Windows.Forms.Label label_message;
-        private System.Windows.Forms.ToolStripMenuItem bMPToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem solidBackgroundToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem onlineGalleryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem communityPageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zalsaVanOnFacebookToolStripMenuItem;

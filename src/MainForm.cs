@@ -36,7 +36,7 @@ namespace Spirograph
             // The label is parked far above the panel so it stays hidden until a scroll-in
             // animation pulls it down into view.
             this.label_message.Location = new Point(0, -10000);
-            CreateSamplesMenues();
+            CreateSamplesMenus();
 
             this.Text = "Untitled.spiro" + " - " + this.nameString;
 
@@ -106,21 +106,16 @@ namespace Spirograph
             {
                 // The delay is given in seconds, so 5 waits 5000 ms before the label slides out.
                 Thread.Sleep(1000 * delay);
-                MethodInvoker m = null;
 
-                // The delegate is built once but captures the loop variable, and Invoke runs
-                // synchronously, so each call moves the label to the current -i. For a label 30
-                // high with 20 ms steps, 31 moves take about 620 ms.
+                // Invoke runs synchronously, so each call moves the label to -i before the next
+                // step. For a label 30 high with 20 ms steps, 31 moves take about 620 ms.
                 for (int i = 0; i <= c.Height; i++)
                 {
-                    if (m == null)
-                        m = delegate
-                        {
-                            c.Location = new Point(c.Location.X, -i);
-                            c.Invalidate();
-                        };
-
-                    Invoke(m);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        c.Location = new Point(c.Location.X, -i);
+                        c.Invalidate();
+                    });
 
                     Thread.Sleep(loopSpeedMS);
                 }
@@ -132,20 +127,15 @@ namespace Spirograph
         {
             try
             {
-                MethodInvoker m = null;
-
                 // The label slides from fully hidden (top at -Height) to fully shown (top at 0),
                 // moving one pixel per step.
                 for (int i = -c.Height; i <= 0; i++)
                 {
-                    if (m == null)
-                        m = delegate
-                        {
-                            c.Location = new Point(c.Location.X, i);
-                            c.Invalidate();
-                        };
-
-                    Invoke(m);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        c.Location = new Point(c.Location.X, i);
+                        c.Invalidate();
+                    });
 
                     Thread.Sleep(loopSpeedMS);
                 }
@@ -162,20 +152,16 @@ namespace Spirograph
             {
                 using (WebClient client = new WebClient())
                 {
-                    MethodInvoker m = null;
                     string message = client.DownloadString(@"http://curvestudio.example/spirograph/message");
 
                     // An empty response shows nothing, and the label stays parked off-screen.
                     if (message.Length > 0)
                     {
-                        if (m == null)
-                            m = delegate
-                            {
-                                label_message.Location = new Point(0, -10000);
-                                label_message.Text = message;
-                            };
-
-                        Invoke(m);
+                        Invoke((MethodInvoker)delegate
+                        {
+                            label_message.Location = new Point(0, -10000);
+                            label_message.Text = message;
+                        });
 
                         // Server messages scroll in at 40 ms per pixel, stay for 20 seconds, then
                         // scroll out at 30 ms per pixel.
@@ -224,7 +210,7 @@ namespace Spirograph
             catch { }
         }
 
-        void CreateSamplesMenues()
+        void CreateSamplesMenus()
         {
             try
             {
@@ -410,7 +396,7 @@ namespace Spirograph
             OpenExportImageDialogue("Image File(*.tif)|*.tif", true);
         }
 
-        private void CopyImageToClipboad(bool transparent)
+        private void CopyImageToClipboard(bool transparent)
         {
             try
             {
@@ -436,12 +422,12 @@ namespace Spirograph
 
         private void copyImage_Click(object sender, EventArgs e)
         {
-            this.CopyImageToClipboad(false);
+            this.CopyImageToClipboard(false);
         }
 
         private void copyImageTrans_Click(object sender, EventArgs e)
         {
-            this.CopyImageToClipboad(true);
+            this.CopyImageToClipboard(true);
         }
 
         private void onlineGalleryToolStripMenuItem_Click(object sender, EventArgs e)
